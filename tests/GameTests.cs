@@ -48,6 +48,7 @@ public class GameTests {
 		Assert.Equal (1, Application.loadedLevel);
 		Application.Frame (1, GameObject.Find ("b_0_1"));
 		Assert.Equal (1, Application.loadedLevel);
+		GameObject.Find ("b_0_1").transform.eulerAngles.z = 359.99f;
 		Application.Frame (0, null);
 		for (int lvl = 2; lvl < 6; lvl++) {
 			Assert.Equal (lvl, Application.loadedLevel);

@@ -104,7 +104,7 @@ public class Manager : MonoBehaviour {
 		{
 			for (j=0;j<y;j++)
 			{
-				if(((int)tran[i,j].eulerAngles.z)/90 != val[i,j]) 
+				if(((int)(tran[i,j].eulerAngles.z + 45))/90 % 4 != val[i,j]) 
 				{
 					return;
 				}
