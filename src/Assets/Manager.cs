@@ -111,10 +111,10 @@ public class Manager : MonoBehaviour {
 				else continue;
 			}
 		}
-		Levels ();
+		NextLevel ();
 	}
 
-	void Levels()
+	void NextLevel()
 	{
 		int lvl = Application.loadedLevel;
 		lvl++;
