@@ -108,7 +108,6 @@ public class Manager : MonoBehaviour {
 				{
 					return;
 				}
-				else continue;
 			}
 		}
 		NextLevel ();
@@ -116,9 +115,7 @@ public class Manager : MonoBehaviour {
 
 	void NextLevel()
 	{
-		int lvl = Application.loadedLevel;
-		lvl++;
-		Application.LoadLevel (lvl);
+		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 	public void gotoCheck()
 	{
